@@ -576,8 +576,10 @@ namespace VideoInSelect
                 }
                 modeList[i].setValue(list[i]);
             }
-            // Mode 1 is selected so the canvas redraws from the loaded data.
+            // Mode 1 is selected and redrawn, even when it was selected already, so the canvas
+            // shows the loaded data.
             rbtMode1.Select();
+            showModePanels(0);
         }
         private void btnExport_Click(object sender, System.EventArgs e)
         {

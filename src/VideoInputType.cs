@@ -1,0 +1,11 @@
+namespace VideoInSelect
+{
+    enum VideoInputType
+    {
+        Local,
+        DVI1,
+        DVI2,
+        HDMI1,
+        HDMI2
+    }
+}
