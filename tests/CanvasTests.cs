@@ -7,14 +7,6 @@ namespace VideoInSelect.Tests
 {
     public class CanvasTests : FormTest
     {
-        private WindowPanel showDvi1()
-        {
-            form = Open();
-            form.ShowMode(2);
-            form.Press("btnWndDvi1");
-            return form.Get<WindowPanel>("panelDvi1");
-        }
-
         [Fact]
         public void WindowButtonsToggleTheirWindowsButNeverAPairTogether()
         {
@@ -54,7 +46,7 @@ namespace VideoInSelect.Tests
         [InlineData(1, -1, "Northeast")]
         public void HoverPicksTheEdgeOrCornerUnderThePointer(int column, int row, string expected)
         {
-            WindowPanel dvi1 = showDvi1();
+            WindowPanel dvi1 = openMode2With("Dvi1");
             int x = new[] { 1, dvi1.Width / 2, dvi1.Width - 2 }[column + 1];
             int y = new[] { 1, dvi1.Height / 2, dvi1.Height - 2 }[row + 1];
             Mouse(dvi1, "Move", MouseButtons.None, x, y);
@@ -64,7 +56,7 @@ namespace VideoInSelect.Tests
         [Fact]
         public void DraggingTheMiddleMovesAndDraggingAnEdgeResizes()
         {
-            WindowPanel dvi1 = showDvi1();
+            WindowPanel dvi1 = openMode2With("Dvi1");
             Point start = dvi1.Location;
             Size size = dvi1.Size;
             // The pointer ends on the east edge, but a drag that began in the middle still moves.
@@ -81,10 +73,7 @@ namespace VideoInSelect.Tests
         [Fact]
         public void TheLocalWindowStaysWhereItIs()
         {
-            form = Open();
-            form.ShowMode(2);
-            form.Press("btnWndLocal");
-            WindowPanel local = form.Get<WindowPanel>("panelLocal");
+            WindowPanel local = openMode2With("Local");
             Point start = local.Location;
             Drag(local, local.Width / 2, local.Height / 2, 30, 30);
             Assert.Equal(start, local.Location);
@@ -94,7 +83,7 @@ namespace VideoInSelect.Tests
         [Fact]
         public void TypedCardPixelsPlaceTheSelectedWindow()
         {
-            WindowPanel dvi1 = showDvi1();
+            WindowPanel dvi1 = openMode2With("Dvi1");
             form.Get<TextBox>("tbLeft").Text = "600";
             form.Get<TextBox>("tbTop").Text = "200";
             form.Get<TextBox>("tbWidth").Text = "800";
@@ -105,7 +94,7 @@ namespace VideoInSelect.Tests
         [Fact]
         public void FullScreenFillsTheCanvasAndHideAllHidesEveryWindow()
         {
-            WindowPanel dvi1 = showDvi1();
+            WindowPanel dvi1 = openMode2With("Dvi1");
             form.Press("btnWndHdmi1");
             WindowPanel hdmi1 = form.Get<WindowPanel>("panelHdmi1");
             form.Press("btnFullScreen");

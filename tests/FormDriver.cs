@@ -106,6 +106,15 @@ namespace VideoInSelect.Tests
     {
         internal MainForm form;
 
+        /// <summary>Opens the form without saved modes and shows the named window in mode 2.</summary>
+        internal WindowPanel openMode2With(string window)
+        {
+            form = FormDriver.Open();
+            form.ShowMode(2);
+            form.Press("btnWnd" + window);
+            return form.Get<WindowPanel>("panel" + window);
+        }
+
         public void Dispose()
         {
             if (form != null && !form.IsDisposed)

@@ -36,10 +36,7 @@ namespace VideoInSelect.Tests
         [Fact]
         public void SaveStoresTheVisibleWindowsInTheCurrentMode()
         {
-            form = Open();
-            form.ShowMode(2);
-            form.Press("btnWndHdmi1");
-            WindowPanel hdmi1 = form.Get<WindowPanel>("panelHdmi1");
+            WindowPanel hdmi1 = openMode2With("Hdmi1");
             Rectangle placed = hdmi1.Bounds;
             form.Press("btnModeSave");
 
