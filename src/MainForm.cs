@@ -730,10 +730,13 @@ namespace VideoInSelect
             var status = FtpUtils.Upload(cardInfo.CardIP, defaultPath, "modectrl.json");
             if (status == FtpStatus.Success)
             {
+                mCulSelectedMode = mode;
                 MessageBox.Show("模式切换成功！");
             }
             else
             {
+                // The combo goes back to the mode the card still runs.
+                modeCtrl.SelectedIndex = mCulSelectedMode;
                 MessageBox.Show("模式切换失败！");
             }
         }
@@ -949,11 +952,10 @@ namespace VideoInSelect
         private void modeCtrl_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Only a change the user makes differs from mCulSelectedMode, because every
-            // programmatic change sets it first. The field is updated before the upload, so after
-            // a failed upload, picking the same entry again does not resend it.
+            // programmatic change sets it first. The field takes the new mode only once the
+            // upload succeeds.
             if (modeCtrl.SelectedIndex != mCulSelectedMode)
             {
-                mCulSelectedMode = modeCtrl.SelectedIndex;
                 sendModeConfig(modeCtrl.SelectedIndex);
             }
         }
