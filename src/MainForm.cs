@@ -199,27 +199,27 @@ namespace VideoInSelect
                 // Example: group 960, panel 200, grabbed at X=30 gives cursor screen X from
                 // groupScreenX+30 to groupScreenX+790, so Left runs 0..760.
                 Size clipSize = new Size(groupW - panelW + 1, groupH - panelH + 1);
-                Point clipLocalation = new Point(groupScreenX + mouseDownX, groupScreenY + mouseDownY);
+                Point clipLocation = new Point(groupScreenX + mouseDownX, groupScreenY + mouseDownY);
                 switch (wndPanel.direction)
                 {
                     case MouseDirection.East:
                         // Dragging an east side: the cursor may not pass the panel's left edge or
                         // the group's right edge.
-                        clipLocalation.X = panelScreenX;
+                        clipLocation.X = panelScreenX;
                         clipSize.Width = groupW - panelInGroupX;
                         break;
                     case MouseDirection.Southeast:
-                        clipLocalation.X = panelScreenX;
-                        clipLocalation.Y = panelScreenY;
+                        clipLocation.X = panelScreenX;
+                        clipLocation.Y = panelScreenY;
                         clipSize.Width = groupW - panelInGroupX;
                         clipSize.Height = groupH - panelInGroupY;
                         break;
                     case MouseDirection.South:
-                        clipLocalation.Y = panelScreenY;
+                        clipLocation.Y = panelScreenY;
                         clipSize.Height = groupH - panelInGroupY;
                         break;
                     case MouseDirection.Southwest:
-                        clipLocalation.Y = panelScreenY;
+                        clipLocation.Y = panelScreenY;
                         // The cursor stays at least 8 px left of the right edge, so the width
                         // never drops below 8.
                         clipSize.Width = panelInGroupX + panelW - 8;
@@ -236,12 +236,12 @@ namespace VideoInSelect
                         clipSize.Height = groupH - mouseDownY - 8;
                         break;
                     case MouseDirection.Northeast:
-                        clipLocalation.X = panelScreenX;
+                        clipLocation.X = panelScreenX;
                         clipSize.Width = groupW - panelInGroupX;
                         clipSize.Height = groupH - mouseDownY - 8;
                         break;
                 }
-                Cursor.Clip = new Rectangle(clipLocalation, clipSize);
+                Cursor.Clip = new Rectangle(clipLocation, clipSize);
                 if (wndPanel.direction == MouseDirection.None)
                 {
                     // e.X is relative to the panel, so adding Left - mouseDownX keeps the grabbed
