@@ -33,16 +33,16 @@ namespace VideoInSelect
         private bool editable = false;
         /// <summary>
         /// Index 0..7 of the layout mode being edited on the canvas. This is separate from
-        /// mCulSelectedMode, which is the control mode index shown in modeCtrl.
+        /// mCurCtrlMode, which is the control mode index shown in modeCtrl.
         /// </summary>
         private int mCurSelMode = 0;
         private const int MaxModeNumbers = 8;
-        private int mCulSelectedCard=0;
+        private int mCurSelCard=0;
         /// <summary>
         /// Last control mode index known to be on the card. It is compared in
         /// modeCtrl_SelectedIndexChanged to avoid uploading the same value again.
         /// </summary>
-        private int mCulSelectedMode=0;
+        private int mCurCtrlMode=0;
 
         public MainForm()
         {
@@ -108,7 +108,7 @@ namespace VideoInSelect
             modeCtrlList = new List<string>();
             modeCtrlList.Add("面板设置");
             modeCtrlList.Add("播放列表");
-            // Binding selects index 0, which equals mCulSelectedMode, so no upload happens during
+            // Binding selects index 0, which equals mCurCtrlMode, so no upload happens during
             // construction.
             modeCtrl.DataSource = modeCtrlList;
         }
@@ -692,8 +692,8 @@ namespace VideoInSelect
                 try
                 {
                     ModeCtrlInfo cardInfos = jsSerializer.Deserialize<ModeCtrlInfo>(json);
-                    mCulSelectedMode = cardInfos.mode;
-                    // mCulSelectedMode is set before SelectedIndex because setting the index
+                    mCurCtrlMode = cardInfos.mode;
+                    // mCurCtrlMode is set before SelectedIndex because setting the index
                     // raises modeCtrl_SelectedIndexChanged. The handler then sees no change and
                     // does not upload the value just read back to the card. If the card returns an
                     // index the combo lacks, SelectedIndex throws and the catch below falls back
@@ -701,13 +701,13 @@ namespace VideoInSelect
                     modeCtrl.SelectedIndex = cardInfos.mode;
                 } catch (Exception)
                 {
-                    mCulSelectedMode = 0;
+                    mCurCtrlMode = 0;
                     modeCtrl.SelectedIndex = 0;
                 }
             }
             else
             {
-                mCulSelectedMode = 0;
+                mCurCtrlMode = 0;
                 modeCtrl.SelectedIndex = 0;
             }
         }
@@ -730,13 +730,13 @@ namespace VideoInSelect
             var status = FtpUtils.Upload(cardInfo.CardIP, defaultPath, "modectrl.json");
             if (status == FtpStatus.Success)
             {
-                mCulSelectedMode = mode;
+                mCurCtrlMode = mode;
                 MessageBox.Show("模式切换成功！");
             }
             else
             {
                 // The combo goes back to the mode the card still runs.
-                modeCtrl.SelectedIndex = mCulSelectedMode;
+                modeCtrl.SelectedIndex = mCurCtrlMode;
                 MessageBox.Show("模式切换失败！");
             }
         }
@@ -951,10 +951,10 @@ namespace VideoInSelect
 
         private void modeCtrl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only a change the user makes differs from mCulSelectedMode, because every
+            // Only a change the user makes differs from mCurCtrlMode, because every
             // programmatic change sets it first. The field takes the new mode only once the
             // upload succeeds.
-            if (modeCtrl.SelectedIndex != mCulSelectedMode)
+            if (modeCtrl.SelectedIndex != mCurCtrlMode)
             {
                 sendModeConfig(modeCtrl.SelectedIndex);
             }
@@ -963,11 +963,11 @@ namespace VideoInSelect
         private void cbCardList_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Binding cards.json makes the combo select index 0, which equals the initial
-            // mCulSelectedCard, so no extra download happens there. Form1_Load calls
+            // mCurSelCard, so no extra download happens there. Form1_Load calls
             // loadModeConfig itself.
-            if (cbCardList.SelectedIndex != mCulSelectedCard)
+            if (cbCardList.SelectedIndex != mCurSelCard)
             {
-                mCulSelectedCard = cbCardList.SelectedIndex;
+                mCurSelCard = cbCardList.SelectedIndex;
                 loadModeConfig();
             }
         }
