@@ -691,14 +691,14 @@ namespace VideoInSelect
                 JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
                 try
                 {
-                    ModeCtrlInfo cardInfos = jsSerializer.Deserialize<ModeCtrlInfo>(json);
-                    mCurCtrlMode = cardInfos.mode;
+                    ModeCtrlInfo modeCtrlInfo = jsSerializer.Deserialize<ModeCtrlInfo>(json);
+                    mCurCtrlMode = modeCtrlInfo.mode;
                     // mCurCtrlMode is set before SelectedIndex because setting the index
                     // raises modeCtrl_SelectedIndexChanged. The handler then sees no change and
                     // does not upload the value just read back to the card. If the card returns an
                     // index the combo lacks, SelectedIndex throws and the catch below falls back
                     // to 0.
-                    modeCtrl.SelectedIndex = cardInfos.mode;
+                    modeCtrl.SelectedIndex = modeCtrlInfo.mode;
                 } catch (Exception)
                 {
                     mCurCtrlMode = 0;
