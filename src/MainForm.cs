@@ -48,7 +48,7 @@ namespace VideoInSelect
         {
             InitializeComponent();
             
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.FormClosed += new FormClosedEventHandler(this.Form_Closed);
 
             panelGroup.BackColor = Color.Black;
@@ -112,7 +112,7 @@ namespace VideoInSelect
             // construction.
             modeCtrl.DataSource = modeCtrlList;
         }
-        private void Form1_Load(Object sender, System.EventArgs e)
+        private void MainForm_Load(Object sender, System.EventArgs e)
         {
             // Saved before any drag so mouseUp can release the cursor confinement set in
             // mouseMove.
@@ -963,7 +963,7 @@ namespace VideoInSelect
         private void cbCardList_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Binding cards.json makes the combo select index 0, which equals the initial
-            // mCurSelCard, so no extra download happens there. Form1_Load calls
+            // mCurSelCard, so no extra download happens there. MainForm_Load calls
             // loadModeConfig itself.
             if (cbCardList.SelectedIndex != mCurSelCard)
             {
