@@ -600,8 +600,7 @@ namespace VideoInSelect
             IList<ModeInfo> list = new List<ModeInfo>();
             for (int i = 0; i < MaxModeNumbers; i++)
             {
-                ModeInfo info = modeList[i];
-                list.Add(info);
+                list.Add(modeList[i]);
             }
 
             JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
